@@ -18,7 +18,7 @@ namespace AGPEatenKeysAddIn.UI.Dockpanes
         /// </summary>
         private void UserControl_Initialized(object sender, System.EventArgs e)
         {
-            var tv = new System.Windows.Forms.TreeView();
+            var tv = new CustomTreeView();
             tv.Dock = System.Windows.Forms.DockStyle.Fill;
             var item = tv.Nodes.Add("Node 1");
             item.Nodes.Add("Child 1");
@@ -49,6 +49,7 @@ namespace AGPEatenKeysAddIn.UI.Dockpanes
 
         private void ProxyHost_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
+            System.Diagnostics.Trace.WriteLine("Key: " + e.Key);
         }
     }
 }
