@@ -63,7 +63,7 @@ namespace ArcGIS.Desktop.Framework
         /// </summary>
         public static bool Close()
         {
-            return _loaded.Values.OfType<Module>().ToList().All(m => m.CanUnload());
+            return _loaded.Values.OfType<Module>().All(m => m.CanUnload());
         }
 
         internal static object Load(string id, string kind)
@@ -76,9 +76,11 @@ namespace ArcGIS.Desktop.Framework
                 return null;
             if (kind != "insertModule")
                 FindModule((string)element.Ancestors().First(e => e.Name.LocalName == "insertModule").Attribute("id"));
-            var assembly = System.Reflection.Assembly.Load(Path.GetFileNameWithoutExtension((string)_daml.Attribute("defaultAssembly")));
+            var assembly = System.Reflection.Assembly.Load(
+                Path.GetFileNameWithoutExtension((string)_daml.Attribute("defaultAssembly")));
             var className = (string)element.Attribute("className");
-            var type = assembly.GetType((string)_daml.Attribute("defaultNamespace") + "." + className) ?? assembly.GetType(className, true);
+            var type = assembly.GetType((string)_daml.Attribute("defaultNamespace") + "." + className)
+                ?? assembly.GetType(className, true);
             plugIn = _loaded[id] = Activator.CreateInstance(type, true);
             (plugIn as Module)?.Initialize();
             return plugIn;
