@@ -27,13 +27,12 @@ namespace AGPEatenKeysAddIn.UI.Dockpanes
             {
                 // For key-down, WParam carries the virtual-key code, which casts directly onto
                 // Keys.
-                Keys keyCode = (Keys)((int)m.WParam);
+                Keys keyCode = (Keys)m.WParam;
                 Trace.WriteLine("Key: " + keyCode);
             }
             // Logging never consumes the key. The base still decides whether the preview is
             // handled.
-            var returnState = base.ProcessKeyPreview(ref m);
-            return returnState;
+            return base.ProcessKeyPreview(ref m);
         }
 
         protected override void WndProc(ref Message m)
@@ -42,7 +41,7 @@ namespace AGPEatenKeysAddIn.UI.Dockpanes
             if (m.Msg == CustomTreeView.WM_KEYDOWN)
             {
                 // Get the key which was pressed
-                Keys keyCode = (Keys)((int)m.WParam);
+                Keys keyCode = (Keys)m.WParam;
                 Trace.WriteLine("Key: " + keyCode);
             }
 
